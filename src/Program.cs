@@ -13,15 +13,15 @@ namespace GFWebRecorder
         {
             var chrome = WebDriverHelper.QueryBrowsers(Browsers.Chrome);
 
-            var extiFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            extiFolder = Path.Combine(extiFolder, "GFWebRecorder");
+            var extensionFolder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            extensionFolder = Path.Combine(extensionFolder, "GFWebRecorder");
 
             Process process = new Process();
             ProcessStartInfo startInfo = new ProcessStartInfo();
             startInfo.FileName = chrome.BrowserPath;
             // Chrome's --load-extension takes a path to an unpacked extension folder; the quotes
             // keep a path containing spaces as one argument.
-            startInfo.Arguments = $"--load-extension=\"{extiFolder}\"";
+            startInfo.Arguments = $"--load-extension=\"{extensionFolder}\"";
             startInfo.RedirectStandardOutput = true;
             startInfo.CreateNoWindow = true;
             // UseShellExecute must be false for RedirectStandardOutput to be allowed; Start throws
